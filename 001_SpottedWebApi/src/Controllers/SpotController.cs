@@ -1,0 +1,8 @@
+using System.Web.Http;
+
+namespace Spotted.WebApi.Controllers
+{
+  public class SpotController : ApiController
+  {
+  }
+}

@@ -1,0 +1,7 @@
+namespace Spotted.Web.Data.Interfaces
+{
+  public interface IUserRepository
+  {
+    int Create(string emailAddress);
+  }
+}
