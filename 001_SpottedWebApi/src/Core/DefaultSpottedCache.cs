@@ -1,9 +1,12 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Web;
 using System.Web.Caching;
 using Ninject;
 using Ninject.Activation;
 using Ninject.Activation.Caching;
+using Ninject.Planning.Bindings;
 
 namespace Spotted.WebApi.Core
 {
@@ -13,9 +16,11 @@ namespace Spotted.WebApi.Core
   /// </summary>
   public class DefaultSpottedCache : ICache
   {
+    private readonly List<Entry> _entries = new List<Entry>();
+
     public void Dispose()
     {
-      throw new NotImplementedException();
+      Clear();
     }
     public INinjectSettings Settings
     {
@@ -27,7 +32,7 @@ namespace Spotted.WebApi.Core
 
     public void Prune()
     {
-      throw new NotImplementedException();
+      Forget(e => !e.Scope.IsAlive);
     }
 
     #endregion
@@ -36,31 +41,40 @@ namespace Spotted.WebApi.Core
 
     public void Remember(IContext context, InstanceReference reference)
     {
-      throw new NotImplementedException();
+      lock (_entries)
+      {
+        _entries.Add(new Entry { Binding = context.Binding, Scope = new WeakReference(context.GetScope()), Instance = reference.Instance });
+        Count = _entries.Count;
+      }
     }
 
     public object TryGet(IContext context)
     {
-      throw new NotImplementedException();
+      var scope = context.GetScope();
+      lock (_entries)
+      {
+        var entry = _entries.FirstOrDefault(e => e.Binding == context.Binding && scope != null && e.Scope.Target == scope);
+        return entry == null ? null : entry.Instance;
+      }
     }
 
     public bool Release(object instance)
     {
-      throw new NotImplementedException();
+      return Forget(e => e.Instance == instance) > 0;
     }
 
     public void Clear(object scope)
     {
-      throw new NotImplementedException();
+      Forget(e => e.Scope.Target == scope);
     }
 
     public void Clear()
     {
-      throw new NotImplementedException();
+      Forget(e => true);
     }
 
     /// <summary>
-    /// Only this class can set Count, and nothing here sets it, so it always reads 0.
+    /// The number of entries held.
     /// </summary>
     public int Count
     {
@@ -69,5 +83,22 @@ namespace Spotted.WebApi.Core
     }
 
     #endregion
+
+    private int Forget(Predicate<Entry> match)
+    {
+      lock (_entries)
+      {
+        var count = _entries.RemoveAll(match);
+        Count = _entries.Count;
+        return count;
+      }
+    }
+
+    private class Entry
+    {
+      public IBinding Binding { get; set; }
+      public WeakReference Scope { get; set; }
+      public object Instance { get; set; }
+    }
   }
 }

@@ -1,6 +1,7 @@
 using System.Linq;
 using System.Reflection;
 using System.Web.Http.Controllers;
+using Ninject.Activation.Caching;
 using Ninject.Modules;
 using Spotted.Web.Data.Concrete;
 using Spotted.Web.Data.Interfaces;
@@ -19,6 +20,8 @@ namespace Spotted.WebApi.Core
 
     public override void Load()
     {
+      Kernel.Components.RemoveAll<ICache>();
+      Kernel.Components.Add<ICache, DefaultSpottedCache>();
       foreach (var type in _assembly.GetTypes().Where(t => typeof(IHttpController).IsAssignableFrom(t)))
       {
         var name = type.Name.AsControllerName();
